@@ -1,0 +1,5 @@
+namespace BranoTro.Client.Pages;
+
+public partial class Checkout : CheckoutBase
+{
+}

@@ -1,0 +1,11 @@
+using Microsoft.AspNetCore.Components;
+
+namespace BranoTro.Client.Pages
+{
+    [Route("/{StoreId}")]
+    [Route("/")]
+    public partial class Index : IndexBase
+    {
+
+    }
+}
