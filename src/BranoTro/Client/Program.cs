@@ -2,7 +2,7 @@ using Microsoft.AspNetCore.Components.WebAssembly.Hosting;
 using Microsoft.AspNetCore.Components.Web;
 using Syncfusion.Blazor;
 using Syncfusion.Licensing;
-using BravizoShared.Services;
+using CustomersdbShared.Services;
 using Blazored.LocalStorage;
 
 namespace BranoTro.Client
@@ -24,8 +24,8 @@ namespace BranoTro.Client
             builder.Services.AddScoped<IInternetService, InternetService>();
             builder.Services.AddScoped<IStoreService, StoreService>();
             builder.Services.AddBlazoredLocalStorage();
-            builder.Services.AddHttpClient("IP", options => { options.BaseAddress = new Uri("https://jsonip.com"); });
-            builder.Services.AddHttpClient("Location", options => { options.BaseAddress = new Uri("https://ipapi.co/"); });
+            builder.Services.AddHttpClient("IP", options => { options.BaseAddress = new Uri(new Uri(builder.HostEnvironment.BaseAddress), builder.Configuration["IPLookupUri"]); });
+            builder.Services.AddHttpClient("Location", options => { options.BaseAddress = new Uri(new Uri(builder.HostEnvironment.BaseAddress), builder.Configuration["GeolocationUri"]); });
 
             builder.Services.AddScoped<IInternetService, InternetService>();
 

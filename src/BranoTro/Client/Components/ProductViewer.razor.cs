@@ -1,8 +1,5 @@
-using BranoTro.Client.Pages.Products;
-using BranoTro.Shared;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Web;
-using Syncfusion.Blazor.SplitButtons;
 using Blazored.LocalStorage;
 
 namespace BranoTro.Client.Components

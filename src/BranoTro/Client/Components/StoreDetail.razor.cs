@@ -757,3 +757,20 @@ namespace BranoTro.Client.Components
         }
     }
 }
+namespace __Blazor.BranoTro.Client.Components.StoreDetail
+{
+    #line hidden
+    internal static class TypeInference
+    {
+        public static void CreateSfGrid_0<TValue>(global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder, int seq, int __seq0, global::System.String __arg0, int __seq1, global::System.Collections.Generic.IEnumerable<TValue> __arg1, int __seq2, global::System.Boolean __arg2, int __seq3, global::Microsoft.AspNetCore.Components.RenderFragment __arg3, int __seq4, global::System.Action<global::Syncfusion.Blazor.Grids.SfGrid<TValue>> __arg4)
+        {
+        __builder.OpenComponent<global::Syncfusion.Blazor.Grids.SfGrid<TValue>>(seq);
+        __builder.AddAttribute(__seq0, "ID", __arg0);
+        __builder.AddAttribute(__seq1, "DataSource", __arg1);
+        __builder.AddAttribute(__seq2, "AllowPaging", __arg2);
+        __builder.AddAttribute(__seq3, "ChildContent", __arg3);
+        __builder.AddComponentReferenceCapture(__seq4, (__value) => { __arg4((global::Syncfusion.Blazor.Grids.SfGrid<TValue>)__value); });
+        __builder.CloseComponent();
+        }
+    }
+}

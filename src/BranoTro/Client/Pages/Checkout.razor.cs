@@ -1,7 +1,7 @@
 using Microsoft.AspNetCore.Components;
 using Microsoft.JSInterop;
-using BravizoShared.Models;
-using BravizoShared.Services;
+using CustomersdbShared.Models;
+using CustomersdbShared.Services;
 using Syncfusion.Blazor.Grids;
 using Microsoft.Extensions.Primitives;
 
@@ -85,13 +85,13 @@ namespace BranoTro.Client.Pages
         {
             // Each failed check re-enables the submit button and shows the error viewer. The name
             // check runs before the email check, so only one message is shown at a time.
-            if(BravizoShared.Helpers.StringHelper.GetValue(CustomerName) == "")
+            if(CustomersdbShared.Helpers.StringHelper.GetValue(CustomerName) == "")
             {
                 DisableSubmitButton = false;
                 SubmissionErrorMessage = "Requestor Name field is required.";
                 EnableSubmissionErrorViewer = true;
             }
-            else if (!BravizoShared.Helpers.StringHelper.ValidateEmail(CustomerEmail))
+            else if (!CustomersdbShared.Helpers.StringHelper.ValidateEmail(CustomerEmail))
             {
                 DisableSubmitButton = false;
                 SubmissionErrorMessage = "Requestor Email field is required or the email input is incorrect.";
@@ -107,7 +107,7 @@ namespace BranoTro.Client.Pages
                 CartQuoteRequest quoteRequest = new CartQuoteRequest();
                 quoteRequest.OrganizationId = obj.OrganizationId;
                 // The request date comes from DateHelper with the "PST" argument.
-                quoteRequest.RequestDate = BravizoShared.Helpers.DateHelper.GetLocalTime("PST");
+                quoteRequest.RequestDate = CustomersdbShared.Helpers.DateHelper.GetLocalTime("PST");
                 quoteRequest.CustomerName = CustomerName;
                 quoteRequest.CustomerEmail = CustomerEmail;
                 quoteRequest.CustomerPhone = CustomerPhone;

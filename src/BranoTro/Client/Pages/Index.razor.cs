@@ -1,5 +1,5 @@
-using BravizoShared.Models;
-using BravizoShared.Services;
+using CustomersdbShared.Models;
+using CustomersdbShared.Services;
 using Microsoft.AspNetCore.Components;
 using Microsoft.JSInterop;
 

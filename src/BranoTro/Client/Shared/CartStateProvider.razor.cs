@@ -1,4 +1,4 @@
-using BravizoShared.Models;
+using CustomersdbShared.Models;
 using Blazored.LocalStorage;
 using Microsoft.AspNetCore.Components;
 

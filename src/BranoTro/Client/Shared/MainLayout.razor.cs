@@ -1,9 +1,9 @@
 using Microsoft.AspNetCore.Components;
 using Microsoft.JSInterop;
-using BravizoShared.Models;
-using BravizoShared.Services;
+using CustomersdbShared.Models;
+using CustomersdbShared.Services;
 using Microsoft.Extensions.Configuration;
-using BravizoShared.Helpers;
+using CustomersdbShared.Helpers;
 
 namespace BranoTro.Client.Shared
 {

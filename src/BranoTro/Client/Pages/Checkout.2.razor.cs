@@ -1,5 +1,0 @@
-namespace BranoTro.Client.Pages;
-
-public partial class Checkout : CheckoutBase
-{
-}

@@ -1,0 +1,7 @@
+namespace CustomersdbShared.Models
+{
+    public class SearchText
+    {
+        public string? SearchTextName { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using CustomersdbShared.Models;
+
+namespace CustomersdbShared.Services
+{
+    public interface IAppService
+    {
+        Task InsertAppVisitorLog(AppVisitorLog appVisitorLog);
+    }
+}
