@@ -33,7 +33,8 @@ namespace BranoTro.Client.Tests
         [Fact]
         public async Task J2_Store_page_shows_the_store_its_categories_and_products_and_logs_the_visit()
         {
-            var app = StartStore("seasidebooks");
+            // The query is no part of the store's name, for the page or for the log.
+            var app = StartStore("seasidebooks?ref=mail");
 
             Assert.Equal("Seaside Books", app.Find("h1").TextContent);
             Assert.Equal(new[] { "Fiction", "Non-Fiction" }, Texts(app, "h2.h4 a"));
