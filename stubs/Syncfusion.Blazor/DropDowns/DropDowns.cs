@@ -7,7 +7,6 @@ namespace Syncfusion.Blazor.DropDowns
     public class ChangeEventArgs<TValue, TItem>
     {
         public TValue? Value { get; set; }
-        public TItem? ItemData { get; set; }
     }
 
     public class DropDownListEvents<TValue, TItem> : ChildComponent
