@@ -33,12 +33,15 @@ namespace BranoTro.Client.Tests
         [Fact]
         public async Task J2_Store_page_shows_the_store_its_categories_and_products_and_logs_the_visit()
         {
+            // A product with a full-size photo but no small one shows the placeholder on its card.
+            Data.Find("seasidebooks")!.Products[1].ProfilePhotoUrl = "/images/book-harbor.jpg";
             // The query is no part of the store's name, for the page or for the log.
             var app = StartStore("seasidebooks?ref=mail");
 
             Assert.Equal("Seaside Books", app.Find("h1").TextContent);
             Assert.Equal(new[] { "Fiction", "Non-Fiction" }, Texts(app, "h2.h4 a"));
             Assert.Equal(4, app.FindAll(".product-name").Count);
+            Assert.Equal(new[] { "/images/book-harbor.jpg", "/Images/nophoto.jpg" }, app.FindAll(".product-imitation img").Take(2).Select(a => a.GetAttribute("src")));
             Assert.Contains("12.50", app.Find(".product-price").TextContent);
             Assert.Equal(4, app.FindAll("button.e-btn").Count(a => a.TextContent == "Add to Cart"));
             Assert.Contains("100 Harbor Way", app.Find("footer").TextContent);
@@ -87,6 +90,8 @@ namespace BranoTro.Client.Tests
         [Fact]
         public async Task J5_Product_name_opens_the_product_dialog()
         {
+            // A product with a full-size photo but no medium one shows the placeholder.
+            Data.Find("seasidebooks")!.Products[2].ProfilePhotoUrl = "/images/book-harbor.jpg";
             var app = StartStore("seasidebooks");
 
             await Click(app, ".product-name", "A History of the Bay");

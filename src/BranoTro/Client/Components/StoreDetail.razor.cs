@@ -651,9 +651,7 @@ namespace BranoTro.Client.Components
                     __builder.AddAttribute(342, "class", "ibox-content product-box");
                     __builder.OpenElement(343, "div");
                     __builder.AddAttribute(344, "class", "product-imitation");
-                    // The null test uses ProfilePhotoUrl, but the image shown uses
-                    // ProfilePhotoUrlS.
-                    if (product.ProfilePhotoUrl == null)
+                    if (product.ProfilePhotoUrlS == null)
                     {
                         __builder.AddMarkupContent(345, "<img class=\"d-flex w-100\" src=\"/Images/nophoto.jpg\">");
                     }
