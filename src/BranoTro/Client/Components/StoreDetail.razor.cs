@@ -46,7 +46,7 @@ namespace BranoTro.Client.Components
             __builder.AddAttribute(17, "class", "u-link-v5 g-color-primary g-color-primary--hover g-cursor-pointer");
             // The link has href "#", so the handler does the work. The lambda discards the mouse
             // event because GoToHome takes no arguments.
-            __builder.AddAttribute<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(18, "onclick", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>((object)this, (Microsoft.AspNetCore.Components.Web.MouseEventArgs e) => {
+            __builder.AddAttribute<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(18, "onclick", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, (Microsoft.AspNetCore.Components.Web.MouseEventArgs e) => {
                 GoToHome();
             }
             ));
@@ -59,7 +59,7 @@ namespace BranoTro.Client.Components
             __builder.OpenElement(23, "a");
             __builder.AddAttribute(24, "href", "#");
             __builder.AddAttribute(25, "class", "u-link-v5 g-color-primary g-color-primary--hover g-cursor-pointer");
-            __builder.AddAttribute<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(26, "onclick", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>((object)this, (Microsoft.AspNetCore.Components.Web.MouseEventArgs e) => {
+            __builder.AddAttribute<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(26, "onclick", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, (Microsoft.AspNetCore.Components.Web.MouseEventArgs e) => {
                 OpenLocationViewer();
             }
             ));
@@ -72,7 +72,7 @@ namespace BranoTro.Client.Components
             __builder.OpenElement(31, "a");
             __builder.AddAttribute(32, "href", "#");
             __builder.AddAttribute(33, "class", "u-link-v5 g-color-primary g-color-primary--hover g-cursor-pointer");
-            __builder.AddAttribute<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(34, "onclick", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>((object)this, (Microsoft.AspNetCore.Components.Web.MouseEventArgs e) => {
+            __builder.AddAttribute<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(34, "onclick", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, (Microsoft.AspNetCore.Components.Web.MouseEventArgs e) => {
                 OpenAboutUsViewer();
             }
             ));
@@ -85,7 +85,7 @@ namespace BranoTro.Client.Components
             __builder.OpenElement(39, "a");
             __builder.AddAttribute(40, "href", "#");
             __builder.AddAttribute(41, "class", "u-link-v5 g-color-primary g-color-primary--hover g-cursor-pointer");
-            __builder.AddAttribute<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(42, "onclick", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>((object)this, (Microsoft.AspNetCore.Components.Web.MouseEventArgs e) => {
+            __builder.AddAttribute<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(42, "onclick", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, (Microsoft.AspNetCore.Components.Web.MouseEventArgs e) => {
                 OpenShoppingCartViewer();
             }));
             __builder.AddMarkupContent(43, "<i class=\"fa fa-shopping-cart\"></i> ");
@@ -190,7 +190,7 @@ namespace BranoTro.Client.Components
                 __builder.AddAttribute(93, "type", "submit");
                 // SearchProduct is async. Returning its Task lets Blazor wait for it and re-render
                 // when it finishes.
-                __builder.AddAttribute<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(94, "onclick", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>((object)this, (System.Func<Microsoft.AspNetCore.Components.Web.MouseEventArgs, System.Threading.Tasks.Task>)(e => SearchProduct(e))));
+                __builder.AddAttribute<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(94, "onclick", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, e => SearchProduct(e)));
                 __builder.AddMarkupContent(95, "<i class=\"fa fa-search\"></i>");
                 __builder.CloseElement();
                 __builder.CloseElement();
@@ -498,12 +498,12 @@ namespace BranoTro.Client.Components
                                     // Footer sums over the rows currently in the grid. For
                                     // example, quantities 2 and 3 give 5, and the ItemTotal column
                                     // is summed the same way.
-                                    __builder7.AddAttribute(271, "Type", (object)Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<Syncfusion.Blazor.Grids.AggregateType>(Syncfusion.Blazor.Grids.AggregateType.Sum));
+                                    __builder7.AddAttribute(271, "Type", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<Syncfusion.Blazor.Grids.AggregateType>(Syncfusion.Blazor.Grids.AggregateType.Sum));
                                     __builder7.CloseComponent();
                                     __builder7.AddMarkupContent(272, "\r\n                                ");
                                     __builder7.OpenComponent<Syncfusion.Blazor.Grids.GridAggregateColumn>(273);
                                     __builder7.AddAttribute(274, "Field", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<string>("ItemTotal"));
-                                    __builder7.AddAttribute(275, "Type", (object)Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<Syncfusion.Blazor.Grids.AggregateType>(Syncfusion.Blazor.Grids.AggregateType.Sum));
+                                    __builder7.AddAttribute(275, "Type", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<Syncfusion.Blazor.Grids.AggregateType>(Syncfusion.Blazor.Grids.AggregateType.Sum));
                                     __builder7.AddAttribute(276, "Format", "C2");
                                     __builder7.CloseComponent();
                                 }
@@ -590,7 +590,7 @@ namespace BranoTro.Client.Components
                     __builder.OpenElement(316, "a");
                     __builder.AddAttribute(317, "class", "u-link-v5 g-color-white g-color-primary--hover g-cursor-pointer");
                     __builder.AddAttribute(318, "href", "#");
-                    __builder.AddAttribute<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(319, "onclick", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>((object)this, (Microsoft.AspNetCore.Components.Web.MouseEventArgs e) =>
+                    __builder.AddAttribute<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(319, "onclick", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, (Microsoft.AspNetCore.Components.Web.MouseEventArgs e) =>
                     {
                         // The handler captures this iteration's pc. Each loop pass has its own
                         // variable, so each card opens its own category.
@@ -613,7 +613,7 @@ namespace BranoTro.Client.Components
                     __builder.AddAttribute(328, "href", "#");
                     // The "View Products" link calls the same handler as the title link, so both
                     // lead to the same category.
-                    __builder.AddAttribute<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(329, "onclick", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>((object)this, (Microsoft.AspNetCore.Components.Web.MouseEventArgs e) =>
+                    __builder.AddAttribute<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(329, "onclick", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, (Microsoft.AspNetCore.Components.Web.MouseEventArgs e) =>
                     {
                         return ProductCategoryClicked(pc.GlobalId);
                     }
@@ -697,7 +697,7 @@ namespace BranoTro.Client.Components
                     __builder.AddAttribute(364, "class", "product-name");
                     // Clicking the product name opens the product viewer for this product's
                     // GlobalId.
-                    __builder.AddAttribute<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(365, "onclick", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>((object)this, (Microsoft.AspNetCore.Components.Web.MouseEventArgs e) => {
+                    __builder.AddAttribute<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(365, "onclick", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, (Microsoft.AspNetCore.Components.Web.MouseEventArgs e) => {
                         OpenProductViewer(product.GlobalId);
                     }
                     ));
