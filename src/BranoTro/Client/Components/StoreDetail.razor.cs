@@ -91,18 +91,12 @@ namespace BranoTro.Client.Components
             __builder.AddMarkupContent(43, "<i class=\"fa fa-shopping-cart\"></i> ");
             __builder.AddMarkupContent(44, "<strong>Shopping Cart</strong>");
             __builder.CloseElement();
-            // This local is reused further down for the transaction-type comparison, so it is
-            // declared outside the badge block.
-            int value;
             // The badge appears only when the cart has items. A count of zero removes the span
             // entirely rather than showing "0".
             if (CartStateProvider.ShoppingCart.ItemCount > 0) {
                 __builder.OpenElement(45, "span");
                 __builder.AddAttribute(46, "class", "label label-warning");
-                Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder builder = __builder;
-                int sequence = 47;
-                value = CartStateProvider.ShoppingCart.ItemCount;
-                builder.AddContent(sequence, value.ToString());
+                __builder.AddContent(47, CartStateProvider.ShoppingCart.ItemCount.ToString());
                 __builder.CloseElement();
             }
             // These closes finish the cart li, the ul, the container div and the nav. They run
@@ -204,7 +198,7 @@ namespace BranoTro.Client.Components
             // The product dialog is built only when a product is selected, because its header
             // reads SelectedProduct.Name and would throw on null. Whether it is shown is
             // controlled separately by EnableProductViewer.
-            if (!(SelectedProduct == null))
+            if (SelectedProduct != null)
             {
                 __builder.OpenComponent<Syncfusion.Blazor.Popups.SfDialog>(96);
                 __builder.AddAttribute(97, "Width", "800px");
@@ -549,7 +543,7 @@ namespace BranoTro.Client.Components
             __builder.CloseComponent();
             // The category section appears only when the list is loaded and non-empty. Null and
             // empty both render nothing here.
-            if (!(ProductCategoryDisplayList == null) && ProductCategoryDisplayList.Count != 0)
+            if (ProductCategoryDisplayList != null && ProductCategoryDisplayList.Count != 0)
             {
                 __builder.OpenElement(293, "div");
                 __builder.AddAttribute(294, "class", "container g-pt-50 g-pb-70");
@@ -672,9 +666,7 @@ namespace BranoTro.Client.Components
                     // Prices are hidden only when StoreIsHidePrice has a value and that value is
                     // true. Null or false shows the price. For example, null shows the price, and
                     // true shows "Request Quote".
-                    bool? hidePrice = Store.StoreIsHidePrice;
-                    bool hidden = true;
-                    if ((hidePrice.GetValueOrDefault() == hidden) & hidePrice.HasValue)
+                    if (Store.StoreIsHidePrice == true)
                     {
                         __builder.AddContent(355, "Request Quote");
                     }
@@ -713,38 +705,32 @@ namespace BranoTro.Client.Components
                         __builder.CloseElement();
                     }
 
-
+                    // The Add to Cart button is left out only when StoreTransactionTypeId is
+                    // exactly 1. Null or any other value shows it.
+                    if (Store.StoreTransactionTypeId != 1)
                     {
-
-                        // The Add to Cart button is left out only when StoreTransactionTypeId is
-                        // exactly 1. Null or any other value shows it.
-                        int? transactionTypeId = Store.StoreTransactionTypeId;
-                        value = 1;
-                        if (!(transactionTypeId.GetValueOrDefault() == value & transactionTypeId.HasValue))
-                        {
-                            __builder.OpenElement(371, "div");
-                            __builder.AddAttribute(372, "class", "m-t text-righ");
-                            __builder.OpenComponent<Syncfusion.Blazor.Buttons.SfButton>(373);
-                            __builder.AddAttribute(374, "CssClass", "e-primary");
-                            // Each button captures its own product, so clicking it adds that
-                            // product's GlobalId to the cart.
-                            __builder.AddAttribute(375, "onclick", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, e => AddToCart(product.GlobalId)));
-                            __builder.AddAttribute(376, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder2) => {
-                                __builder2.AddContent(377, "Add to Cart");
-                            }
-                            ));
-                            __builder.CloseComponent();
-                            __builder.CloseElement();
+                        __builder.OpenElement(371, "div");
+                        __builder.AddAttribute(372, "class", "m-t text-righ");
+                        __builder.OpenComponent<Syncfusion.Blazor.Buttons.SfButton>(373);
+                        __builder.AddAttribute(374, "CssClass", "e-primary");
+                        // Each button captures its own product, so clicking it adds that
+                        // product's GlobalId to the cart.
+                        __builder.AddAttribute(375, "onclick", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, e => AddToCart(product.GlobalId)));
+                        __builder.AddAttribute(376, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder2) => {
+                            __builder2.AddContent(377, "Add to Cart");
                         }
-
-                        // These closes finish the product-desc, ibox-content, ibox and column divs
-                        // for this product. They must stay outside the button's if block so every
-                        // product closes its markup.
-                        __builder.CloseElement();
-                        __builder.CloseElement();
-                        __builder.CloseElement();
+                        ));
+                        __builder.CloseComponent();
                         __builder.CloseElement();
                     }
+
+                    // These closes finish the product-desc, ibox-content, ibox and column divs
+                    // for this product. They must stay outside the button's if block so every
+                    // product closes its markup.
+                    __builder.CloseElement();
+                    __builder.CloseElement();
+                    __builder.CloseElement();
+                    __builder.CloseElement();
                 }
                 // Closes the product row and the section that were opened before the loop.
                 __builder.CloseElement();
