@@ -106,8 +106,7 @@ namespace BranoTro.Client.Components
             // GlobalId.
             ProductCategoryDisplayList = Store.ProductCategoryList.Where(a => a.ParentId == SelectedProductCategory.CategoryId).OrderBy(a => a.SortOrder).ToList();
 
-            IEnumerable<Product> ProductList_ = await StoreServices.GetStoreProductListByCategory(Store.StoreUriName, SelectedProductCategory.GlobalId);
-            ProductListFiltered = ProductList_.OrderBy(a => a.SortOrder).ToList();
+            ProductListFiltered = (await StoreServices.GetStoreProductListByCategory(Store.StoreUriName, SelectedProductCategory.GlobalId)).OrderBy(a => a.SortOrder).ToList();
         }
 
         protected override async Task OnAfterRenderAsync(bool firstRender)
@@ -126,8 +125,7 @@ namespace BranoTro.Client.Components
 
             ProductCategoryDisplayList = Store.ProductCategoryList.Where(a => a.ParentId == productcategory.CategoryId).OrderBy(a => a.SortOrder).ToList();
 
-            IEnumerable<Product> ProductList_ = await StoreServices.GetStoreProductListByCategory(Store.StoreUriName, productcategory.GlobalId);
-            ProductListFiltered = ProductList_.OrderBy(a => a.SortOrder).ToList();
+            ProductListFiltered = (await StoreServices.GetStoreProductListByCategory(Store.StoreUriName, productcategory.GlobalId)).OrderBy(a => a.SortOrder).ToList();
         }
 
         public async Task SearchProduct(MouseEventArgs e)
@@ -143,8 +141,7 @@ namespace BranoTro.Client.Components
             }
             else
             {
-                IEnumerable<Product> ProductList_ = await StoreServices.GetStoreProductListBySearch(Store.StoreUriName, ProductSearchText);
-                ProductListFiltered = ProductList_.OrderBy(a => a.SortOrder).ToList();
+                ProductListFiltered = (await StoreServices.GetStoreProductListBySearch(Store.StoreUriName, ProductSearchText)).OrderBy(a => a.SortOrder).ToList();
             }
         }
 
@@ -164,8 +161,7 @@ namespace BranoTro.Client.Components
             }
             else
             {
-                IEnumerable<Product> ProductList_ = await StoreServices.GetStoreProductListBySearch(Store.StoreUriName, ProductSearchText);
-                ProductListFiltered = ProductList_.OrderBy(a => a.SortOrder).ToList();
+                ProductListFiltered = (await StoreServices.GetStoreProductListBySearch(Store.StoreUriName, ProductSearchText)).OrderBy(a => a.SortOrder).ToList();
             }
         }
 
@@ -225,10 +221,10 @@ namespace BranoTro.Client.Components
             }
         }
 
-        public async Task QuantityCountChanged(ChangeEventArgs e, CartItem obj)
+        public async Task QuantityCountChanged(ChangeEventArgs e, CartItem item)
         {
             // Assumes the edited item is still in the cart; an empty match throws on [0].
-            CartStateProvider.ShoppingCart.Items.Where(a => a.GlobalId == obj.GlobalId).ToList()[0].Quantity = obj.Quantity;            
+            CartStateProvider.ShoppingCart.Items.Where(a => a.GlobalId == item.GlobalId).ToList()[0].Quantity = item.Quantity;
             await CartStateProvider.SaveChangesAsync();
             // The grid is refreshed so totals recalculate from the new quantity.
             await Cart_Grid.Refresh();

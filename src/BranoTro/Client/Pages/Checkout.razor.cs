@@ -71,11 +71,11 @@ namespace BranoTro.Client.Pages
         }
 
         // Form Methods
-        public async Task QuantityCountChanged(ChangeEventArgs e, CartItem obj)
+        public async Task QuantityCountChanged(ChangeEventArgs e, CartItem item)
         {
             // Takes the first cart item with a matching GlobalId. This throws if none matches, and
             // if there are duplicates only the first is updated.
-            CartStateProvider.ShoppingCart.Items.Where(a => a.GlobalId == obj.GlobalId).ToList()[0].Quantity = obj.Quantity;
+            CartStateProvider.ShoppingCart.Items.Where(a => a.GlobalId == item.GlobalId).ToList()[0].Quantity = item.Quantity;
             await CartStateProvider.SaveChangesAsync();
             // Refresh redraws the grid after the saved quantity change.
             Cart_Grid.Refresh();
@@ -102,10 +102,10 @@ namespace BranoTro.Client.Pages
                 // The button stays disabled from here on, and it is not re-enabled if RequestQuote
                 // throws.
                 DisableSubmitButton = true;
-                var obj = CartStateProvider.ShoppingCart;
+                var cart = CartStateProvider.ShoppingCart;
 
                 CartQuoteRequest quoteRequest = new CartQuoteRequest();
-                quoteRequest.OrganizationId = obj.OrganizationId;
+                quoteRequest.OrganizationId = cart.OrganizationId;
                 // The request date comes from DateHelper with the "PST" argument.
                 quoteRequest.RequestDate = CustomersdbShared.Helpers.DateHelper.GetLocalTime("PST");
                 quoteRequest.CustomerName = CustomerName;
@@ -119,7 +119,7 @@ namespace BranoTro.Client.Pages
                 quoteRequest.MerchantAddressLine2 = Store.PhysicalCity + ", " + Store.PhysicalStateCode + " " + Store.PhysicalPostalCode;
                 quoteRequest.MerchantEmail = Store.PhysicalEmail;
                 quoteRequest.MerchantPhone = Store.PhysicalPhoneNumber;
-                foreach (var item in obj.Items)
+                foreach (var item in cart.Items)
                 {
                     CartQuoteRequestItem quoteRequestItem = new CartQuoteRequestItem();
                     quoteRequestItem.ProductId = item.Product.ItemId;

@@ -39,7 +39,7 @@ namespace BranoTro.Client.Pages
         protected override async Task OnInitializedAsync()
         {
             // This component adds no initialization logic of its own.
-            await base.OnInitializedAsync(); //Call base class method: protected virtual Task OnInitializedAsync() => Task.CompletedTask;
+            await base.OnInitializedAsync();
         }
     }
 }
