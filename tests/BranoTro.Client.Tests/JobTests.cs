@@ -3,11 +3,11 @@ using CustomersdbShared.Models;
 
 namespace BranoTro.Client.Tests
 {
-    /// <summary>One test a job (J1 to J9), each from the app's start at its address.</summary>
+    /// <summary>One test a job, each from the app's start at its address.</summary>
     public class JobTests : StoreTestContext
     {
         [Fact]
-        public async Task J1_Directory_lists_the_stores_filters_by_menu_and_opens_a_store()
+        public async Task Directory_lists_the_stores_filters_by_menu_and_opens_a_store()
         {
             var app = Start("/");
             app.WaitForAssertion(() => Assert.Equal(new[] { "Seaside Books", "Harbor Grill" }, Texts(app, "h2.h4")));
@@ -31,7 +31,7 @@ namespace BranoTro.Client.Tests
         }
 
         [Fact]
-        public async Task J2_Store_page_shows_the_store_its_categories_and_products_and_logs_the_visit()
+        public async Task Store_page_shows_the_store_its_categories_and_products_and_logs_the_visit()
         {
             // A product with a full-size photo but no small one shows the placeholder on its card.
             Data.Find("seasidebooks")!.Products[1].ProfilePhotoUrl = "/images/book-harbor.jpg";
@@ -56,7 +56,7 @@ namespace BranoTro.Client.Tests
         }
 
         [Fact]
-        public async Task J3_Category_card_and_drop_down_show_the_category_and_its_products()
+        public async Task Category_card_and_drop_down_show_the_category_and_its_products()
         {
             var app = StartStore("seasidebooks");
 
@@ -72,7 +72,7 @@ namespace BranoTro.Client.Tests
         }
 
         [Fact]
-        public async Task J4_Search_offers_product_names_and_lists_what_matches()
+        public async Task Search_offers_product_names_and_lists_what_matches()
         {
             var app = StartStore("seasidebooks");
 
@@ -88,7 +88,7 @@ namespace BranoTro.Client.Tests
         }
 
         [Fact]
-        public async Task J5_Product_name_opens_the_product_dialog()
+        public async Task Product_name_opens_the_product_dialog()
         {
             // A product with a full-size photo but no medium one shows the placeholder.
             Data.Find("seasidebooks")!.Products[2].ProfilePhotoUrl = "/images/book-harbor.jpg";
@@ -108,7 +108,7 @@ namespace BranoTro.Client.Tests
         }
 
         [Fact]
-        public async Task J6_Location_link_shows_the_address_and_draws_the_map()
+        public async Task Location_link_shows_the_address_and_draws_the_map()
         {
             var app = StartStore("seasidebooks");
 
@@ -121,7 +121,7 @@ namespace BranoTro.Client.Tests
         }
 
         [Fact]
-        public async Task J7_About_us_link_shows_the_store_description_and_photo()
+        public async Task About_us_link_shows_the_store_description_and_photo()
         {
             var app = StartStore("seasidebooks");
 
@@ -131,7 +131,7 @@ namespace BranoTro.Client.Tests
         }
 
         [Fact]
-        public async Task J8_Cart_adds_deletes_and_changes_quantities_and_saves_each_change()
+        public async Task Cart_adds_deletes_and_changes_quantities_and_saves_each_change()
         {
             var app = StartStore("seasidebooks");
 
@@ -161,7 +161,7 @@ namespace BranoTro.Client.Tests
         }
 
         [Fact]
-        public async Task J9_Checkout_sends_the_quote_request_and_empties_the_cart()
+        public async Task Checkout_sends_the_quote_request_and_empties_the_cart()
         {
             SavedCart = CartOf(101, 2, DateTime.Now);
             var app = Start("/Checkout?StoreUriName=seasidebooks");
